@@ -1,9 +1,6 @@
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Windows.Ria;
 using System.Windows.Browser;
-using Telerik.Windows.Data;
 using WCFRiaServices.Web;
 using System.Windows;
 

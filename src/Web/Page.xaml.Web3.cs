@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using System.Windows.Ria;
-using System.Windows.Media.Animation;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Browser;

@@ -1044,6 +1044,7 @@ namespace WCFRiaServices.Web
 }
 namespace WCFRiaServices
 {
+    using System.Windows.Ria;
     using WCFRiaServices.Web;
 
 
