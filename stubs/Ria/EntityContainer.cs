@@ -40,11 +40,12 @@ namespace System.Windows.Ria
         // Returns the instance this set holds for the entity's identity, taking the entity in if there is none.
         internal TEntity Attach(TEntity entity)
         {
-            if (this._entities.TryAdd(entity.GetIdentity(), entity))
+            object identity = entity.GetIdentity();
+            if (this._entities.TryAdd(identity, entity))
             {
                 entity.Container = this._container;
             }
-            return this._entities[entity.GetIdentity()];
+            return this._entities[identity];
         }
 
         public IEnumerator<TEntity> GetEnumerator()

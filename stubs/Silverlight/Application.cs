@@ -65,9 +65,9 @@ namespace System.Windows
             {
                 return; // an empty property element, such as <Application.Resources>
             }
-            string clrNamespace = element.Name.NamespaceName;
-            string[] mapping = clrNamespace.Split(new[] { "clr-namespace:", ";assembly=" }, StringSplitOptions.RemoveEmptyEntries);
-            Type type = clrNamespace.StartsWith("clr-namespace:")
+            // "clr-namespace:N;assembly=A" gives N and A; the default namespace is the stand-in's controls.
+            string[] mapping = element.Name.NamespaceName.Split(new[] { "clr-namespace:", ";assembly=" }, StringSplitOptions.RemoveEmptyEntries);
+            Type type = mapping.Length == 2
                 ? Type.GetType(mapping[0] + "." + typeName + ", " + mapping[1], true)
                 : typeof(UIElement).Assembly.GetType("System.Windows.Controls." + typeName, true);
             var created = (UIElement)Activator.CreateInstance(type);
