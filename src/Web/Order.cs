@@ -1,11 +1,7 @@
 using System;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
 using System.Windows.Ria;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
-using System.Collections.Generic;
 
 namespace WCFRiaServices.Web
 {

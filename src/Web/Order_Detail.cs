@@ -1,8 +1,4 @@
-using System.Windows.Controls;
 using System.Windows.Ria;
-using System.Windows.Browser;
-using WCFRiaServices.Web;
-using System.Windows;
 
 namespace WCFRiaServices.Web
 {

@@ -1,8 +1,3 @@
-using System.Windows.Controls;
-using System.Windows.Ria;
-using System.Runtime.Serialization;
-using System.ComponentModel.DataAnnotations;
-using System.Windows.Browser;
 using System;
 
 namespace WCFRiaServices.Web
